@@ -9,7 +9,7 @@ namespace LojaDeSucos.Tests
         [Fact]
         public void BuscarESalvarTrocamOCampoAchado()
         {
-            Manipulacao txt = new Manipulacao { Caminho = Path.GetTempFileName() };
+            Manipulacao txt = new Manipulacao { Caminho = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName()) };
             txt.Criar();
             Assert.Equal(0, new FileInfo(txt.Caminho).Length);
             File.WriteAllText(txt.Caminho, "<<0>>\n<nome>Uva<<fim>>\n<<1>>\n<nome>Kiwi<<fim>>\n");
