@@ -385,56 +385,56 @@ namespace LojaDeSucos
                         // A fresh Ingrediente is taken to have Id -1, which marks that no key was
                         // pressed this frame.
                         ingAuxiliar = new Ingrediente();
-                        // Q W E / A S D / Z X C map in reading order to counter slots 0 to 8; more
-                        // than one key can be taken in the same frame.
+                        // Q W E / A S D / Z X C map in reading order to counter slots 0 to 8; one
+                        // key is taken per frame, so the picks never pass three.
                         if (newState.IsKeyDown(Keys.Q) && oldState.IsKeyDown(Keys.Q) == false)
                         {
                             minhaLista.AdicionaIngrediente(ref ingNaTela[0]);
                             ingAuxiliar = ingNaTela[0];
                             ingNaTela[0].mostrar = false;
                         }
-                        if (newState.IsKeyDown(Keys.W) && oldState.IsKeyDown(Keys.W) == false)
+                        else if (newState.IsKeyDown(Keys.W) && oldState.IsKeyDown(Keys.W) == false)
                         {
                             minhaLista.AdicionaIngrediente(ref ingNaTela[1]);
                             ingAuxiliar = ingNaTela[1];
                             ingNaTela[1].mostrar = false;
                         }
-                        if (newState.IsKeyDown(Keys.E) && oldState.IsKeyDown(Keys.E) == false)
+                        else if (newState.IsKeyDown(Keys.E) && oldState.IsKeyDown(Keys.E) == false)
                         {
                             minhaLista.AdicionaIngrediente(ref ingNaTela[2]);
                             ingAuxiliar = ingNaTela[2];
                             ingNaTela[2].mostrar = false;
                         }
-                        if (newState.IsKeyDown(Keys.A) && oldState.IsKeyDown(Keys.A) == false)
+                        else if (newState.IsKeyDown(Keys.A) && oldState.IsKeyDown(Keys.A) == false)
                         {
                             minhaLista.AdicionaIngrediente(ref ingNaTela[3]);
                             ingAuxiliar = ingNaTela[3];
                             ingNaTela[3].mostrar = false;                        }
-                        if (newState.IsKeyDown(Keys.S) && oldState.IsKeyDown(Keys.S) == false)
+                        else if (newState.IsKeyDown(Keys.S) && oldState.IsKeyDown(Keys.S) == false)
                         {
                             minhaLista.AdicionaIngrediente(ref ingNaTela[4]);
                             ingAuxiliar = ingNaTela[4];
                             ingNaTela[4].mostrar = false;
                         }
-                        if (newState.IsKeyDown(Keys.D) && oldState.IsKeyDown(Keys.D) == false)
+                        else if (newState.IsKeyDown(Keys.D) && oldState.IsKeyDown(Keys.D) == false)
                         {
                             minhaLista.AdicionaIngrediente(ref ingNaTela[5]);
                             ingAuxiliar = ingNaTela[5];
                             ingNaTela[5].mostrar = false;
                         }
-                        if (newState.IsKeyDown(Keys.Z) && oldState.IsKeyDown(Keys.Z) == false)
+                        else if (newState.IsKeyDown(Keys.Z) && oldState.IsKeyDown(Keys.Z) == false)
                         {
                             minhaLista.AdicionaIngrediente(ref ingNaTela[6]);
                             ingAuxiliar = ingNaTela[6];
                             ingNaTela[6].mostrar = false;
                         }
-                        if (newState.IsKeyDown(Keys.X) && oldState.IsKeyDown(Keys.X) == false)
+                        else if (newState.IsKeyDown(Keys.X) && oldState.IsKeyDown(Keys.X) == false)
                         {
                             minhaLista.AdicionaIngrediente(ref ingNaTela[7]);
                             ingAuxiliar = ingNaTela[7];
                             ingNaTela[7].mostrar = false;
                         }
-                        if (newState.IsKeyDown(Keys.C) && oldState.IsKeyDown(Keys.C) == false)
+                        else if (newState.IsKeyDown(Keys.C) && oldState.IsKeyDown(Keys.C) == false)
                         {
                             minhaLista.AdicionaIngrediente(ref ingNaTela[8]);
                             ingAuxiliar = ingNaTela[8];
