@@ -478,9 +478,10 @@ namespace LojaDeSucos
 
                 }
             }
-            else
+            if (fimDeJogo)
             {
-                // The play time is taken only once, on the first frame after the game ends.
+                // The play time is taken only once, in the Update that ends the game, before its
+                // game-over screen is drawn.
                 if (marcouTempo == false)
                 {
                     tempoDeJogoTotal = (float)(gameTime.TotalGameTime.TotalMinutes);

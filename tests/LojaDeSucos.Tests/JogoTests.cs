@@ -56,6 +56,26 @@ namespace LojaDeSucos.Tests
         }
 
         [Fact]
+        public void OQuadroQueEncerraOJogoJaTemOTempoDeJogo()
+        {
+            using (JogoDeTeste jogo = new JogoDeTeste())
+            {
+                jogo.RunOneFrame();
+                for (int rodada = 1; rodada <= 4; rodada++)
+                {
+                    jogo.Quadro(0.1, Keys.Q);
+                    jogo.Quadro(0.1, Keys.W);
+                    jogo.Quadro(0.1, Keys.E);
+                    jogo.Quadro(0.1, Keys.Enter);
+                    jogo.Quadro(3.1);
+                }
+                jogo.Quadro(0.1);
+                Assert.True(jogo.Campo<bool>("fimDeJogo"));
+                Assert.True(jogo.Campo<float>("tempoDeJogoTotal") > 0);
+            }
+        }
+
+        [Fact]
         public void OTxtDoJogoTemOsBlocos0a16ComOsTresTipos()
         {
             Manipulacao txt = new Manipulacao { Caminho = "txtdojogo.txt" };
