@@ -28,8 +28,8 @@ namespace LojaDeSucos
         private int LocalDoArtigo;
         /// <summary>
         /// Returns the text after segundoIndicador (searched after primeiroIndicador) up to
-        /// "&lt;&lt;fim&gt;&gt;", and records its position for Salvar. Only a missing first marker
-        /// yields "ERRO".
+        /// "&lt;&lt;fim&gt;&gt;", and records its position for Salvar. A missing marker, or no
+        /// "&lt;&lt;fim&gt;&gt;" after them, yields "ERRO".
         /// </summary>
         public string Buscar(string primeiroIndicador, string segundoIndicador)
         {
@@ -40,9 +40,17 @@ namespace LojaDeSucos
             }
             int indice = Texto.IndexOf(primeiroIndicador) + primeiroIndicador.Length;
             string SubStringP = Texto.Substring(indice);
+            if (SubStringP.IndexOf(segundoIndicador) == -1)
+            {
+                return "ERRO";
+            }
             int indice2 = SubStringP.IndexOf(segundoIndicador) + segundoIndicador.Length;
             string SubString = SubStringP.Substring(indice2);
             int indice3 = SubString.IndexOf(fim);
+            if (indice3 == -1)
+            {
+                return "ERRO";
+            }
             ArtigoEmManipulacao = SubString.Substring(0, indice3);
             // Absolute offset: e.g. first marker ending at 10 and second ending 5 chars later
             // gives 15.
