@@ -241,7 +241,7 @@ namespace LojaDeSucos
                                 ingNaTela[i].mostrar = false;
                             }
                             //BLOCO DE VERIFICAÇÃO DO SUCO
-                            Ingrediente tempo = new Ingrediente();
+                            Ingrediente ingRetirado = new Ingrediente();
                             // The score starts at 9 and loses 3 for each ingredient not in the
                             // order, so a juice scores 9, 6, 3 or 0 before the level multiplier.
                             subTotal = 9;
@@ -251,7 +251,7 @@ namespace LojaDeSucos
                             {
                                 deuErrado = true;
                                 subTotal -= 9;
-                                while (minhaLista.RemoveUltimo(ref tempo)) ;
+                                while (minhaLista.RemoveUltimo(ref ingRetirado)) ;
                             }
                             else
                             {
@@ -259,18 +259,18 @@ namespace LojaDeSucos
                                 {
                                     // Picks come off the end of the list, so the colour is set by
                                     // the last pick that maps to one of the colour slots.
-                                    minhaLista.RemoveUltimo(ref tempo); //como os valores que estão na lista minhaLista referem-se ao liquidificador, então remove estes valores de lá
+                                    minhaLista.RemoveUltimo(ref ingRetirado); //como os valores que estão na lista minhaLista referem-se ao liquidificador, então remove estes valores de lá
                                     //e então fazer a verificação com o que havia na listaPedido
                                     if (liquidoDefinido == -1)
                                     {
                                         // These Ids map to the colour texture slots 19 to 23 shown
                                         // in the blender; the pick checks stop once a colour has
                                         // been chosen.
-                                        if (tempo.Id == 6 || tempo.Id == 8 || tempo.Id == 13) liquidoDefinido = 19;
-                                        if (tempo.Id == 1 || tempo.Id == 2) liquidoDefinido = 20;
-                                        if (tempo.Id == 7 || tempo.Id == 9 || tempo.Id == 14) liquidoDefinido = 21;
-                                        if (tempo.Id == 16) liquidoDefinido = 22;
-                                        if (tempo.Id == 12 || tempo.Id == 10) liquidoDefinido = 23;
+                                        if (ingRetirado.Id == 6 || ingRetirado.Id == 8 || ingRetirado.Id == 13) liquidoDefinido = 19;
+                                        if (ingRetirado.Id == 1 || ingRetirado.Id == 2) liquidoDefinido = 20;
+                                        if (ingRetirado.Id == 7 || ingRetirado.Id == 9 || ingRetirado.Id == 14) liquidoDefinido = 21;
+                                        if (ingRetirado.Id == 16) liquidoDefinido = 22;
+                                        if (ingRetirado.Id == 12 || ingRetirado.Id == 10) liquidoDefinido = 23;
 
                                         if (liquidoDefinido != -1)
                                         {
@@ -281,17 +281,17 @@ namespace LojaDeSucos
                                         }
                                         // Water and milk only affect the drawing when no colour
                                         // was picked before them.
-                                        if (tempo.Id == 0) temAgua = true;
-                                        else if (tempo.Id == 11) temLeite = true; 
+                                        if (ingRetirado.Id == 0) temAgua = true;
+                                        else if (ingRetirado.Id == 11) temLeite = true; 
                                     }
-                                    if (listaPedido.EncontrarIngrediente(ref tempo) == false)
+                                    if (listaPedido.EncontrarIngrediente(ref ingRetirado) == false)
                                     {
                                         contadorDeErros++;
                                         subTotal -= 3;
 
                                     }
                                     else
-                                        listaPedido.RemoveIngrediente(ref tempo);
+                                        listaPedido.RemoveIngrediente(ref ingRetirado);
 
                                 }
                             }
