@@ -212,8 +212,8 @@ namespace LojaDeSucos
                 // bell can be heard; SuppressDraw keeps the last frame on screen during the pause.
                 if (esperaTempo)//usar essa var para dar tempo do ouvido apreciar o som da campainha
                 {
-                    float elapsed3 = (float)gameTime.ElapsedGameTime.TotalSeconds;
-                    timer2 -= elapsed3;
+                    float elapsed = (float)gameTime.ElapsedGameTime.TotalSeconds;
+                    timer2 -= elapsed;
                     SuppressDraw();
                     if (timer2 < 0)
                     {
