@@ -636,8 +636,7 @@ namespace LojaDeSucos
             for (int i = 0; i < 9; i++)
             {
                 int aux = r.Next(TodosIngredientes.tamanho);
-                Ingrediente nova1 = new Ingrediente(TodosIngredientes.EncontraIngrediente(ref aux));
-                ingNaTela[i] = new Ingrediente(nova1);
+                ingNaTela[i] = new Ingrediente(TodosIngredientes.EncontraIngrediente(ref aux));
                 ingNaTela[i].mostrar = true;
             }
         } //fim EspalhaIngredientes
