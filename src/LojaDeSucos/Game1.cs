@@ -551,10 +551,9 @@ namespace LojaDeSucos
                     spriteBatch.DrawString(Font1, "Nao foi possivel bater o suco (sem liquido)", new Vector2(50, 230), Color.Red, 0, Vector2.Zero, 1, SpriteEffects.None, 0.5f);
 
 
-                // The order lines are drawn rotated by -0.2094 rad, which is -12 degrees.
-                spriteBatch.DrawString(Font1, pedido1, new Vector2(60, 85), Color.Black, -0.20943952f, Vector2.Zero, 1, SpriteEffects.None, 0.5f);
-                spriteBatch.DrawString(Font1, pedido2, new Vector2(60, 115), Color.Black, -0.20943952f, Vector2.Zero, 1, SpriteEffects.None, 0.5f);
-                spriteBatch.DrawString(Font1, pedido3, new Vector2(60, 145), Color.Black, -0.20943952f, Vector2.Zero, 1, SpriteEffects.None, 0.5f);
+                spriteBatch.DrawString(Font1, pedido1, new Vector2(60, 85), Color.Black, MathHelper.ToRadians(-12), Vector2.Zero, 1, SpriteEffects.None, 0.5f);
+                spriteBatch.DrawString(Font1, pedido2, new Vector2(60, 115), Color.Black, MathHelper.ToRadians(-12), Vector2.Zero, 1, SpriteEffects.None, 0.5f);
+                spriteBatch.DrawString(Font1, pedido3, new Vector2(60, 145), Color.Black, MathHelper.ToRadians(-12), Vector2.Zero, 1, SpriteEffects.None, 0.5f);
                 spriteBatch.DrawString(Font1, scoreText, new Vector2(600, 110), Color.Black, 0, Vector2.Zero, 1, SpriteEffects.None, 0.5f);
                 spriteBatch.DrawString(Font1, Convert.ToString(montanteTotal), new Vector2(670, 140), Color.Red, 0, Vector2.Zero, 1, SpriteEffects.None, 0.5f);
                 spriteBatch.DrawString(Font1, subtotalText, new Vector2(600, 20), Color.Black, 0, Vector2.Zero, 1, SpriteEffects.None, 0.5f);
