@@ -54,13 +54,13 @@ namespace LojaDeSucos
         }
 
         /// <summary>
-        /// ID is a zero-based position, not an Ingrediente Id; position 0 on an empty list returns
-        /// the header's info rather than null.
+        /// posicao is zero-based; position 0 on an empty list returns the header's info rather than
+        /// null.
         /// </summary>
-        protected Ingrediente RetornaElemento(ref int ID)
+        protected Ingrediente RetornaElemento(ref int posicao)
         {
             aux = header.right;
-            for (int i = 0; i < ID; i++)
+            for (int i = 0; i < posicao; i++)
             {
                 aux = aux.right;
                 if (aux == header)
